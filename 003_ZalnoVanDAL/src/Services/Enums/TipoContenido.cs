@@ -1,0 +1,13 @@
+namespace ZalnoVan.DAL.Services.Enums
+{
+    public enum TipoContenido
+    {
+        Noticias,
+        ProximasFerias,
+        FeriasCalendarioActual,
+        FeriasCalendarioSiguiente,
+        CalendarioSectorialActual,
+        CalendarioSectorialSiguiente,
+        Todo
+    }
+}
