@@ -16,7 +16,7 @@ using ZalnoVan.DAL.Services;
 using ZalnoVan.DAL.Services.Enums;
 using ZalnoVan.DAL.Entities;
 using ZalnoVan.DAL.Entities.Base;
-using ZalnoVan.Common.Helpers;
+using DateHelper = ZalnoVan.Converters.DateConverters;
 
 namespace ZalnoVan.Services
 {
@@ -459,16 +459,16 @@ namespace ZalnoVan.Services
                 {
                     switch (tipo)
                     {
-                        case TipoContenido.Ferias:
+                        case TipoContenido.ProximasFerias:
                             break;
                         case TipoContenido.Noticias:
                             break;
-                        case TipoContenido.CalendarioActual:
+                        case TipoContenido.FeriasCalendarioActual:
                             // ret starts true, so the result is false only when the calendar load
                             // itself reports failure; unhandled content types report true.
                             ret &= await CargarFeriasCalendario(true, fromCache, imagenes);
                             break;
-                        case TipoContenido.CalendarioSiguiente:
+                        case TipoContenido.FeriasCalendarioSiguiente:
                             ret &= await CargarFeriasCalendario(false, fromCache, imagenes);
                             break;
                         default:

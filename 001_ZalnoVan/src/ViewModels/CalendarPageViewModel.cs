@@ -405,10 +405,10 @@ namespace ZalnoVan.ViewModels
                 ContentService.GetInstance().CheckLanguage();
 
                 // Weeks are only fetched when the calendar call succeeded.
-                Success = await Task.Run(() => ContentService.GetInstance().GetContentFromServiceAndUpate(Tipo: TipoContenido.Calendario, useCache: fromCache));
+                Success = await Task.Run(() => ContentService.GetInstance().GetContentFromServiceAndUpate(tipo: TipoContenido.FeriasCalendarioActual, fromCache: fromCache, imagenes: imagenes));
 
                 if (Success)
-                    Success = await Task.Run(() => ContentService.GetInstance().GetContentFromServiceAndUpate(Tipo: TipoContenido.Semanas, useCache: fromCache));
+                    Success = await Task.Run(() => ContentService.GetInstance().GetContentFromServiceAndUpate(tipo: TipoContenido.FeriasCalendarioSiguiente, fromCache: fromCache, imagenes: imagenes));
 
                 // A failed fetch still counts as success while an event list is already held, so
                 // the last content stays on screen.

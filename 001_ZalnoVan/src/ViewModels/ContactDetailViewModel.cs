@@ -1,5 +1,6 @@
 using System;
 using ZalnoVan.DAL.Entities;
+using ZalnoVan.DependencyServices;
 using ZalnoVan.Services;
 using ZalnoVan.ViewModels.Base;
 using Xamarin.Forms;

@@ -110,7 +110,7 @@ namespace ZalnoVan.ViewModels
                 // responsive.
                 Success = await Task.Run(() =>
                 {
-                    return ContentService.GetInstance().GetContentFromServiceAndUpate(TipoContenido.Aplicacion, fromCache, false);
+                    return ContentService.GetInstance().GetContentFromServiceAndUpate(TipoContenido.Noticias, fromCache, false);
                 });
 
                 if (!Success)

@@ -6,10 +6,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using ZalnoVan.ViewModels;
 using ZalnoVan.Views;
-using ZalnoVan.Models;
 using ZalnoVan.Helpers;
-using ZalnoVan.DAL.Model;
-using ZalnoVan.Views.Tickets;
 
 namespace ZalnoVan.Views
 {

@@ -1,4 +1,3 @@
-using ZalnoVan.Utils;
 using ZalnoVan.ViewModels;
 using System;
 using Xamarin.Forms;

@@ -1,6 +1,7 @@
 using System;
 using ZalnoVan.Common.Loggers;
 using ZalnoVan.Common.Loggers.Enums;
+using ZalnoVan.DependencyServices;
 using ZalnoVan.Managers;
 using ZalnoVan.Resources;
 using ZalnoVan.Services;

@@ -1,7 +1,6 @@
 namespace ZalnoVan.Views
 {
     using System;
-    using CarouselView.FormsPlugin.Abstractions;
     using Common.Loggers;
     using Common.Loggers.Enums;
     using FFImageLoading.Forms;

@@ -4,11 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using ZalnoVan.Common.Loggers;
-using ZalnoVan.Common.Loggers.Entities;
 using ZalnoVan.Common.Loggers.Enums;
-using ZalnoVan.Common.Values;
-using ZalnoVan.Models;
-using ZalnoVan.Common.Servicios;
 using ZalnoVan.ViewModels;
 using ZalnoVan.Controls;
 

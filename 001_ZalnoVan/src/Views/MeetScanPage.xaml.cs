@@ -7,10 +7,8 @@ using Rg.Plugins.Popup.Services;
 
 using ZalnoVan.Common.Loggers;
 using ZalnoVan.Common.Loggers.Enums;
-using ZalnoVan.Common.Values;
 using ZalnoVan.Controls;
 using ZalnoVan.DAL.Entities;
-using ZalnoVan.Models;
 using ZalnoVan.Resources;
 using ZalnoVan.ViewModels;
 

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 using Rg.Plugins.Popup.Services;
 
 using ZalnoVan.DAL.Entities;
-using ZalnoVan.Models;
 using ZalnoVan.ViewModels;
 using ZalnoVan.Resources;
 

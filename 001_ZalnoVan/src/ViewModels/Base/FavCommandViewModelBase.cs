@@ -5,8 +5,6 @@ using Xamarin.Forms;
 using ZalnoVan.Services;
 using ZalnoVan.DAL.Entities;
 using ZalnoVan.DAL.Services.Enums;
-using ZalnoVan.Common.Services;
-using ZalnoVan.Common.Services.Enums;
 
 using ImageKey = System.String;
 

@@ -1,6 +1,6 @@
 using SQLite;
 using System;
-using ZalnoVan.Common.Helpers;
+using DateHelper = ZalnoVan.Converters.DateConverters;
 
 namespace ZalnoVan.DAL.Entities.Base
 {

@@ -1,0 +1,6 @@
+namespace ZalnoVan.Domain.Repositorios
+{
+    public interface IRepository<T>
+    {
+    }
+}

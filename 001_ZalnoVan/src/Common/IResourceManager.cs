@@ -1,0 +1,7 @@
+namespace ZalnoVan.Common.Managers
+{
+    public interface IResourceManager
+    {
+        string GetString(string key);
+    }
+}

@@ -1,0 +1,9 @@
+namespace ZalnoVan.DependencyServices
+{
+    public interface INotificationState
+    {
+        bool IsNotificationEnabled();
+
+        void OpenNotificationSettings();
+    }
+}

@@ -1,0 +1,7 @@
+using System;
+using System.IO;
+
+var deviceRoot = args.Length > 0 ? args[0] : Path.Combine(Path.GetTempPath(), "zalnovan-device");
+AndroidDevice.Launch(deviceRoot);
+Console.WriteLine();
+Console.Write(AndroidDevice.Screen(Xamarin.Forms.Application.Current));
