@@ -43,10 +43,10 @@ namespace Android.App
                 throw new ArgumentException("A package name is required.", nameof(packageName));
             }
             var root = Path.GetFullPath(deviceRoot);
-            // The app's private files folder, which .NET sees as the personal (home) folder.
-            var files = Path.Combine(root, "data", "data", packageName, "files");
-            Directory.CreateDirectory(files);
-            Environment.SetEnvironmentVariable("HOME", files);
+            // The app's private folder; .NET finds its personal folder as $HOME/Documents.
+            var home = Path.Combine(root, "data", "data", packageName);
+            Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", home);
             StartedActivities.Clear();
             context = new Context(root, packageName);
         }
