@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -19,6 +20,8 @@ namespace ZalnoVan.Tests
 
         public static App Start()
         {
+            while (PopupNavigation.Instance.PopupStack.Count > 0)
+                PopupNavigation.Instance.PopAsync();
             AndroidDevice.Launch(Root);
             return (App)Application.Current;
         }
