@@ -37,6 +37,9 @@ namespace ZalnoVan.Droid.DependencyServices
             // The app reads the default thread culture (e.g. when storing the chosen language).
             CultureInfo.DefaultThreadCurrentCulture = ci;
             CultureInfo.DefaultThreadCurrentUICulture = ci;
+            // The app's locale, which GetCurrentCultureInfo (and so the XAML strings) reads.
+            var name = ci.Name.Split('-');
+            Java.Util.Locale.Default = new Java.Util.Locale(name[0], name.Length > 1 ? name[1] : "");
         }
     }
 }

@@ -1,5 +1,7 @@
 using Android.App;
 using Android.OS;
+using Com.Eltevan.Xamarin;
+using Com.Eltevan.Xamarin.Android;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZalnoVan.DependencyServices;
@@ -23,6 +25,7 @@ namespace ZalnoVan.Droid
             DependencyService.Register<ILocalize, Localize>();
             DependencyService.Register<IContact, Contact>();
             DependencyService.Register<INotificationState, NotificationState>();
+            DependencyService.Register<IEltevan, EltevanImplementation>();
 
             LoadApplication(new App());
         }

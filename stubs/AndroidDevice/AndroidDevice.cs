@@ -19,6 +19,7 @@ public static class AndroidDevice
     public static MainActivity Launch(string deviceRoot)
     {
         Android.App.Application.Boot(deviceRoot, PackageName);
+        EltevanSdk.Install();
         var activity = new MainActivity();
         activity.PerformCreate(null);
         activity.PerformStart();

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
@@ -38,6 +40,66 @@ namespace ZalnoVan.Tests
             tabs.CurrentPage = tab;
             Settle();
             return (T)tab.RootPage;
+        }
+
+        /// <summary>
+        /// The result of an async call of the app, running the main thread until it comes.
+        /// </summary>
+        public static T Wait<T>(System.Threading.Tasks.Task<T> task)
+        {
+            MainLooper.RunUntil(() => task.IsCompleted);
+            return task.Result;
+        }
+
+        /// <summary>
+        /// The page on top of the navigation stack that page is in.
+        /// </summary>
+        public static Page Top(Page page)
+        {
+            return page.Navigation.NavigationStack.Last();
+        }
+
+        /// <summary>
+        /// Taps the view (or clicks the button) whose Tapped or Clicked handler is the page's
+        /// method of that name, as a finger on the screen would.
+        /// </summary>
+        public static void Tap(Page page, string handler)
+        {
+            foreach (var element in Tree(page).Concat(Tree(NavigationPage.GetTitleView(page))))
+            {
+                if (element is Button button && Handles(button, typeof(Button), "Clicked", handler))
+                {
+                    ((IButtonController)button).SendClicked();
+                    Settle();
+                    return;
+                }
+                foreach (var tap in (element as View)?.GestureRecognizers.OfType<TapGestureRecognizer>() ?? Enumerable.Empty<TapGestureRecognizer>())
+                {
+                    if (Handles(tap, typeof(TapGestureRecognizer), "Tapped", handler))
+                    {
+                        tap.SendTapped((View)element);
+                        Settle();
+                        return;
+                    }
+                }
+            }
+            throw new InvalidOperationException("Nothing on " + page + " runs " + handler);
+        }
+
+        static bool Handles(object source, Type type, string eventName, string handler)
+        {
+            var handlers = (Delegate)type.GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(source);
+            return handlers != null && handlers.GetInvocationList().Any(d => d.Method.Name == handler);
+        }
+
+        static IEnumerable<Element> Tree(Element element)
+        {
+            if (element == null)
+                yield break;
+            yield return element;
+            foreach (var child in ((IElementController)element).LogicalChildren)
+                foreach (var descendant in Tree(child))
+                    yield return descendant;
         }
     }
 }

@@ -11,16 +11,17 @@ namespace ZalnoVan.Tests
         [Fact]
         public void LaunchShowsMainMenuWithItsFiveTabsOnAnOpenDatabaseInTheStoredLanguage()
         {
-            var app = Device.Start();
-            Application.Current.Properties["LanguageCulture"] = "es-ES";
-            Application.Current.SavePropertiesAsync().Wait();
+            var calendar = Device.Tab<CalendarPage>(Device.Start());
+            Device.Tap(calendar, "OnConfigTapped");
+            Device.Tap(Device.Top(calendar), "OnLanguageTapped");
+            Device.Tap(Device.Top(calendar), "OnSpanishSelected");
 
-            app = Device.Start();
+            var app = Device.Start();
 
             var menu = Assert.IsType<MainMenu>(app.MainPage);
-            Assert.Equal(5, menu.Children.Count);
-            Assert.All(menu.Children, tab => Assert.IsType<NavigationPage>(tab));
-            Assert.NotNull(ContenidoDatabase.Instance);
+            Assert.Equal(new[] { typeof(CalendarPage), typeof(NewsPage), typeof(MapsPage), typeof(MeetScanPage), typeof(FavsPage) },
+                menu.Children.Select(tab => ((NavigationPage)tab).RootPage.GetType()));
+            Assert.True(Device.Wait(ContenidoDatabase.Instance.Idiomas.HasData()));
             Assert.Equal("es-ES", App.Language);
             Assert.Equal("Todos", Resources.AppResources.All);
         }

@@ -144,9 +144,9 @@ namespace ZalnoVan.ViewModels
             // here do not come from the UI thread.
             await Task.Run(() =>
             {
-                // A new collection replaces the old one on every call, so a repeated Load never
-                // shows duplicates left over from an earlier call.
-                Items = new ObservableCollection<ZalnoVan.Model.Event>();
+                // A new collection replaces the old one on every call and each call fills its own,
+                // so repeated or overlapping Loads never show duplicates.
+                var items = Items = new ObservableCollection<ZalnoVan.Model.Event>();
 
                 #region Get Favorites
 
@@ -163,7 +163,7 @@ namespace ZalnoVan.ViewModels
                         var tempFavoriteList = tempEventList2.Where(x => x.Favorite.Equals(true)).Distinct(Event.EqualityComparer);
                         foreach (Event e in tempFavoriteList)
                         {
-                            Items.Add(e);
+                            items.Add(e);
                         }
                     }
                 }

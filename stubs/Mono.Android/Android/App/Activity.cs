@@ -1,7 +1,9 @@
 // Stand-in for the Android platform (Mono.Android): holds only what the Android head
-// (002_ZalnoVanDroidDependencyServices) uses, no more.
+// (002_ZalnoVanDroidDependencyServices) and the push SDK binding (005_ComEltevanAndroid) use, no more.
+using System;
 using Android.Content;
 using Android.OS;
+using Android.Runtime;
 
 namespace Android.App
 {
@@ -12,6 +14,14 @@ namespace Android.App
     /// </summary>
     public class Activity : Context
     {
+        public Activity()
+        {
+        }
+
+        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
         public override string PackageName => Application.Context.PackageName;
 
         public override Java.IO.File GetExternalFilesDir(string type)

@@ -1,11 +1,12 @@
 // Stand-in for the Android platform (Mono.Android): holds only what the Android head
-// (002_ZalnoVanDroidDependencyServices) uses, no more.
+// (002_ZalnoVanDroidDependencyServices) and the push SDK binding (005_ComEltevanAndroid) use, no more.
 using System;
 using System.IO;
+using Android.Runtime;
 
 namespace Android.Content
 {
-    public class Context
+    public class Context : Java.Lang.Object
     {
         private readonly string deviceRoot;
         private readonly string packageName;
@@ -19,6 +20,11 @@ namespace Android.Content
 
         // For contexts that delegate to the application context (Activity).
         protected Context()
+        {
+        }
+
+        // For bound Android components (services, activities) that wrap a Java instance.
+        protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 

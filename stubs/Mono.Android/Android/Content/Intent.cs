@@ -1,12 +1,12 @@
 // Stand-in for the Android platform (Mono.Android): holds only what the Android head
-// (002_ZalnoVanDroidDependencyServices) uses, no more.
+// (002_ZalnoVanDroidDependencyServices) and the push SDK binding (005_ComEltevanAndroid) use, no more.
 using System.Collections.Generic;
 using System.Text;
 using Android.OS;
 
 namespace Android.Content
 {
-    public class Intent
+    public class Intent : Java.Lang.Object
     {
         public const string ActionSend = "android.intent.action.SEND";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
