@@ -1,6 +1,9 @@
 // Stand-in for Xamarin.Forms' Android activity: runs the app's lifecycle and, in place of the
 // renderers, tells pages when they appear and disappear.
+using System;
+using System.Collections.Generic;
 using Android.App;
+using Xamarin.Forms.Internals;
 
 namespace Xamarin.Forms.Platform.Android
 {
@@ -10,12 +13,37 @@ namespace Xamarin.Forms.Platform.Android
         bool started;
         bool paused;
 
+        /// <summary>Every alert the app's pages displayed, in order; each is answered with cancel.</summary>
+        public static List<AlertArguments> Alerts { get; } = new List<AlertArguments>();
+
         protected void LoadApplication(Application application)
         {
             this.application = application;
-            application.ModalPushed += (s, e) => e.Modal.SendAppearing();
-            application.ModalPopped += (s, e) => e.Modal.SendDisappearing();
+            application.ModalPushed += (s, e) =>
+            {
+                application.MainPage.SendDisappearing();
+                e.Modal.SendAppearing();
+            };
+            application.ModalPopped += (s, e) =>
+            {
+                e.Modal.SendDisappearing();
+                AfterTransition(application.MainPage);
+            };
             Track(application.MainPage);
+            // As renderers do, a page on screen is platform-enabled, so its alerts are sent; this
+            // activity prints and answers those of its own app's pages, like the alert dialog.
+            application.PageAppearing += (s, page) => page.IsPlatformEnabled = true;
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
+            {
+                Element root = page;
+                while (root.Parent != null)
+                    root = root.Parent;
+                if (root != application)
+                    return;
+                Console.WriteLine("Alert: " + alert.Title + ": " + alert.Message + " [" + alert.Cancel + "]");
+                Alerts.Add(alert);
+                alert.SetResult(false);
+            });
         }
 
         protected override void OnStart()
@@ -63,9 +91,21 @@ namespace Xamarin.Forms.Platform.Android
             else if (page is NavigationPage navigation)
             {
                 navigation.Pushed += (s, e) => Shown(navigation);
-                navigation.Popped += (s, e) => { e.Page.SendDisappearing(); navigation.CurrentPage.SendAppearing(); };
+                navigation.Popped += (s, e) => { e.Page.SendDisappearing(); AfterTransition(navigation.CurrentPage); };
                 navigation.PoppedToRoot += (s, e) => navigation.CurrentPage.SendAppearing();
             }
+        }
+
+        /// <summary>
+        /// The page a closing page uncovers appears once the closing animation has run.
+        /// </summary>
+        static void AfterTransition(Page page)
+        {
+            Device.StartTimer(TimeSpan.FromMilliseconds(300), () =>
+            {
+                page.SendAppearing();
+                return false;
+            });
         }
 
         static void Shown(NavigationPage navigation)

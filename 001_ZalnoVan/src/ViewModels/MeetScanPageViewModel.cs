@@ -329,9 +329,8 @@ namespace ZalnoVan.ViewModels
 
             bool todosIguales = false;
 
-            // A contact is a duplicate when its barcode is already saved; a saved contact with a
-            // null BarCode makes this comparison throw.
-            ContactEntity coincidencia = tempData != null? tempData.FirstOrDefault(x => x.BarCode.Equals(RContact.BarCode) ) : null;
+            // A contact is a duplicate when its barcode is already saved.
+            ContactEntity coincidencia = tempData != null? tempData.FirstOrDefault(x => x.BarCode == RContact.BarCode ) : null;
 
             if (coincidencia != null)
             {
