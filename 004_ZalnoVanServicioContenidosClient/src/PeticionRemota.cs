@@ -125,6 +125,14 @@ namespace ZalnoVan.ServicioContenidosClient
             return null;
         }
 
+        public async Task<NoticiaResponse[]> ObtenerNoticias(string idioma)
+        {
+            RootResponse<NoticiaResponse> resultado = await RealizarPeticion<RootResponse<NoticiaResponse>>("GetNoticias?idioma=" + idioma);
+            if (resultado != null)
+                return resultado.Items;
+
+            return null;
+        }
 
     }
 

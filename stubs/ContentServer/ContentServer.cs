@@ -1,5 +1,6 @@
 // Stand-in for the REST contents service (it can't be reached from here): a small HTTP server on
-// this machine that answers the app's calls from the JSON data files of a folder.
+// this machine that answers the app's calls from the data files of a folder (JSON, and the maps'
+// XML).
 using System;
 using System.IO;
 using System.Linq;
@@ -60,7 +61,7 @@ public sealed class ContentServer : IDisposable
             else
             {
                 var bytes = Encoding.UTF8.GetBytes(body);
-                response.ContentType = "application/json; charset=utf-8";
+                response.ContentType = (context.Request.Url.AbsolutePath.EndsWith(".xml") ? "application/xml" : "application/json") + "; charset=utf-8";
                 await response.OutputStream.WriteAsync(bytes, 0, bytes.Length);
             }
             response.Close();
@@ -78,6 +79,10 @@ public sealed class ContentServer : IDisposable
                 var fairs = JArray.Parse(File.ReadAllText(Path.Combine(dataFolder, "fairs.json")))
                     .Where(f => (DateTime)f["FechaFinal"] >= from && (DateTime)f["FechaInicial"] <= to);
                 return new JObject { ["d"] = new JArray(fairs) }.ToString();
+            case "GetNoticias":
+                return new JObject { ["d"] = JArray.Parse(File.ReadAllText(Path.Combine(dataFolder, "news.json"))) }.ToString();
+            case "Maps.xml":
+                return File.ReadAllText(Path.Combine(dataFolder, "Maps.xml"));
             default:
                 return null;
         }

@@ -22,8 +22,10 @@ namespace ZalnoVan.Tests
 
         public static App Start()
         {
+            // A launch is a new process: no popup and no message subscriber of the last one.
             while (PopupNavigation.Instance.PopupStack.Count > 0)
                 PopupNavigation.Instance.PopAsync();
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             AndroidDevice.Launch(Root);
             return (App)Application.Current;
         }

@@ -4,15 +4,18 @@ using Xamarin.Forms;
 namespace ZalnoVan.Common.Global
 {
     /// <summary>
-    /// App settings. URLBase is the contents service's address; the environment variable
-    /// ZALNOVAN_URLBASE points it elsewhere (the stand-in service on this machine). MapCategories is
-    /// kept in the application properties, so it survives a restart.
+    /// App settings. URLBase is the contents service's address and MapsURL the address of the venue
+    /// maps' XML; the environment variables ZALNOVAN_URLBASE and ZALNOVAN_MAPSURL point them
+    /// elsewhere (the stand-in service on this machine). MapCategories is kept in the application
+    /// properties, so it survives a restart.
     /// </summary>
     public class Settings
     {
         public static Settings Current { get; } = new Settings();
 
         public string URLBase => Environment.GetEnvironmentVariable("ZALNOVAN_URLBASE") ?? "https://www.services.example/ServicioContenidos/";
+
+        public string MapsURL => Environment.GetEnvironmentVariable("ZALNOVAN_MAPSURL") ?? "http://www.resources.example/APP/Maps.xml";
 
         /// <summary>
         /// Request time-out in milliseconds.

@@ -438,6 +438,63 @@ namespace ZalnoVan.Services
             return calendarios;
         }
 
+        private ObservableCollection<NoticiaEntity> _noticias;
+
+        public ObservableCollection<NoticiaEntity> Noticias
+        {
+            get
+            {
+                return _noticias ?? new ObservableCollection<NoticiaEntity>();
+            }
+        }
+
+        /// <summary>
+        /// Online the service's news replace the stored ones; from cache the stored ones are read.
+        /// On failure the previous news stay.
+        /// </summary>
+        private async Task<bool> CargarNoticias(bool fromCache)
+        {
+            var ret = false;
+
+            try
+            {
+                if (fromCache)
+                {
+                    _noticias = (await ContenidoDatabase.Instance.Noticias.Get()).ToObservableCollection();
+                }
+                else
+                {
+                    using (var client = new PeticionRemota())
+                    {
+                        var noticias = (await client.ObtenerNoticias(CurrentCulture.TwoLetterISOLanguageName)).Select(s =>
+                            new NoticiaEntity
+                            {
+                                Vinculo = s.Vinculo,
+                                FechaPublicacion = s.FechaPublicacion,
+                                Titulo = s.Titulo,
+                                Entradilla = s.Entradilla,
+                                Texto_Extendido = s.Texto_Extendido,
+                                Logo = s.Logo,
+                                Imagen_P = s.Imagen_P,
+                                Imagen_G = s.Imagen_G,
+                            }).ToList();
+
+                        await ContenidoDatabase.Instance.Noticias.Clear(nameof(NoticiaEntity));
+                        await ContenidoDatabase.Instance.Noticias.InsertAll(noticias);
+
+                        _noticias = new ObservableCollection<NoticiaEntity>(noticias);
+                    }
+                }
+                ret = true;
+            }
+            catch (Exception exc)
+            {
+                LoggerManager.CaptureException(exc);
+            }
+
+            return ret;
+        }
+
         public async Task<bool> GetContentFromServiceAndUpate(TipoContenido tipo, bool fromCache, bool imagenes)
         {
             bool ret = true;
@@ -462,6 +519,7 @@ namespace ZalnoVan.Services
                         case TipoContenido.ProximasFerias:
                             break;
                         case TipoContenido.Noticias:
+                            ret &= await CargarNoticias(fromCache);
                             break;
                         case TipoContenido.FeriasCalendarioActual:
                             // ret starts true, so the result is false only when the calendar load

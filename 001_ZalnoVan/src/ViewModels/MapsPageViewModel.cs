@@ -171,7 +171,7 @@ namespace ZalnoVan.ViewModels
             {
                 // A synchronous network load on the calling thread; a failure here reaches the
                 // constructor's catch.
-                document = XDocument.Load("http://www.resources.example/APP/Maps.xml");
+                document = XDocument.Load(Settings.MapsURL);
                 Settings.MapCategories = document.ToString();
             }
             else

@@ -140,7 +140,7 @@ namespace ZalnoVan.ViewModels
 
         /// <summary>
         /// Page 0 resets the visible list and marks its first story as highlighted. Later pages
-        /// only update the paging flags.
+        /// add their stories to it.
         /// </summary>
         void PaginateItems(int CurrentPage = 0)
         {
@@ -159,14 +159,15 @@ namespace ZalnoVan.ViewModels
             }
 
 
-            int lenghtAuxiliar = 0;
+            var noticias = ContentService.GetInstance().Noticias.OrderByDescending(n => n.FechaPublicacion).ToList();
+            int lenghtAuxiliar = noticias.Count;
 
 
-            // Ten items per page.
+            // Ten items per page; only a full page can have more after it.
             int itemLeft = ((CurrentPage + 1) * 10) > lenghtAuxiliar ? lenghtAuxiliar % 10 : 10;
 
 
-            if (itemLeft > 0)
+            if (itemLeft == 10)
                 AreMoreItems = true;
             else
             {
@@ -182,13 +183,16 @@ namespace ZalnoVan.ViewModels
 
             // Destacada must be set before the template selector runs, since it picks the
             // highlighted template from this flag.
-            if (CurrentPage.Equals(0) && ShowingItems != null && ShowingItems.Count >= 1)
+            if (CurrentPage.Equals(0) && noticias.Count >= 1)
             {
                 if (CurrentPage.Equals(0))
                 {
-                    ShowingItems.ElementAt(0).Destacada = true;
+                    noticias.ElementAt(0).Destacada = true;
                 }
             }
+
+            foreach (var noticia in noticias.Skip(CurrentPage * 10).Take(itemLeft))
+                ShowingItems.Add(noticia);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace ZalnoVan.Views
         }
 
         /// <summary>
-        /// Without internet the alert is shown but LoadContent still runs with Online set to false.
+        /// Without internet the alert is shown and LoadContent still runs, from the cache.
         /// </summary>
         public async void Load()
         {
@@ -71,7 +71,7 @@ namespace ZalnoVan.Views
                 await PopupNavigation.Instance.PushAsync(new Alert(AppResources.ErrorInternet, ""));
             }
 
-            await ((NewsPageViewModel)this.BindingContext).LoadContent(Online, false);
+            await ((NewsPageViewModel)this.BindingContext).LoadContent(!Online, false);
         }
         protected override void OnAppearing()
         {
