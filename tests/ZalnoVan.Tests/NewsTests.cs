@@ -14,15 +14,11 @@ namespace ZalnoVan.Tests
     public class NewsTests
     {
         /// <summary>
-        /// Selects the News tab, which loads its stories, and waits for the load. The calendar's
-        /// start-up load is let finish first: the contents service skips a load asked for while
-        /// another runs.
+        /// Selects the News tab, which loads its stories, and waits for the load.
         /// </summary>
         static NewsPage Open(App app = null)
         {
             app = app ?? Device.Start();
-            var calendar = (CalendarPageViewModel)((NavigationPage)((TabbedPage)app.MainPage).Children[0]).RootPage.BindingContext;
-            MainLooper.RunUntil(() => calendar.ItemsList.Count > 0 && !calendar.IsLoading);
             var page = Device.Tab<NewsPage>(app);
             MainLooper.RunUntil(() => Context(page).ShowingItems != null && !Context(page).IsLoading);
             return page;
