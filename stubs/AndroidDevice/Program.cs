@@ -1,3 +1,4 @@
+// Stand-in for the Android device (the host): the console entry that starts the app.
 using System;
 using System.IO;
 

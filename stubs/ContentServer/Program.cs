@@ -1,3 +1,4 @@
+// Stand-in for the REST contents service: the console entry that serves a data folder.
 using System;
 using System.IO;
 using System.Threading;

@@ -51,12 +51,11 @@ namespace ZalnoVan.Tests
         }
 
         [Fact]
-        public void DeviceIdTopicsListAndSubscribeGoThroughTheSdk()
+        public void TheSettingsShowTheDeviceIdAndTopicsAreListedAndSubscribedThroughTheSdk()
         {
-            Device.Start();
-            string id = null;
-            EltevanManager.DeviceGet(null, device => id = device.deviceId);
-            Assert.Equal(EltevanSdk.DeviceId, id);
+            var settings = OpenSettings();
+            Assert.Equal(EltevanSdk.DeviceId, settings.FindByName<Label>("DeviceIdField").Text);
+            Assert.False(string.IsNullOrEmpty(EltevanSdk.DeviceId));
 
             Com.Eltevan.Xamarin.Models.Topic[] topics = null;
             EltevanManager.TopicsSubscribe(new[] { "news" }, null, t => topics = t);

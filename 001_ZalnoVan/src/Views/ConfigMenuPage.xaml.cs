@@ -21,6 +21,7 @@ namespace ZalnoVan.Views
 
             _notificationState = DependencyService.Get<INotificationState>();
             InitializeComponent();
+            LoadDeviceId();
         }
 
         private void OnResumeHandler(object sender, EventArgs e)
