@@ -52,7 +52,7 @@ namespace Xamarin.Forms.Platform.Android
         /// <summary>
         /// Runs the queued work until nothing new arrives for quietMilliseconds.
         /// </summary>
-        public static void RunUntilIdle(int quietMilliseconds = 500, int timeoutMilliseconds = 60000)
+        public static void RunUntilIdle(int quietMilliseconds = 1000, int timeoutMilliseconds = 60000)
         {
             var watch = Stopwatch.StartNew();
             while (watch.ElapsedMilliseconds < timeoutMilliseconds && queue.TryTake(out var action, quietMilliseconds))

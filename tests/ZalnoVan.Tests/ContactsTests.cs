@@ -116,6 +116,8 @@ namespace ZalnoVan.Tests
 
             Assert.Same(page, page.Navigation.NavigationStack.Last());
             Assert.Empty(Rows(code));
+            Device.Tab<MapsPage>((App)Application.Current);
+            Device.Tab<MeetScanPage>((App)Application.Current);
             Assert.DoesNotContain(Context(page).ItemsGrouped.SelectMany(g => g), c => c.BarCode == code);
         }
 
