@@ -51,6 +51,7 @@ namespace ZalnoVan.Tests
             var saved = Assert.Single(Rows(code));
             Assert.Equal(new[] { "Olga Ruiz", "Buyer", "Acme", "Main St 1", "53000", "Lugo", "Galicia", "Spain", "600100200", "600100201", "olga@acme.example" },
                 new[] { saved.Name, saved.Title, saved.Company, saved.Address, saved.ZipCode, saved.City, saved.State, saved.Country, saved.Phone, saved.Fax, saved.Email });
+            ShowAgain();
             Assert.Contains(Context(page).ItemsGrouped.Single(g => g.Key == "O"), c => c.BarCode == code);
         }
 
@@ -116,8 +117,7 @@ namespace ZalnoVan.Tests
 
             Assert.Same(page, page.Navigation.NavigationStack.Last());
             Assert.Empty(Rows(code));
-            Device.Tab<MapsPage>((App)Application.Current);
-            Device.Tab<MeetScanPage>((App)Application.Current);
+            ShowAgain();
             Assert.DoesNotContain(Context(page).ItemsGrouped.SelectMany(g => g), c => c.BarCode == code);
         }
 
@@ -227,9 +227,17 @@ namespace ZalnoVan.Tests
             Device.Settle();
         }
 
-        // Opens the contact with this barcode from the grouped list.
+        // Shows the contacts page again, by way of another tab: it reloads its list.
+        static void ShowAgain()
+        {
+            Device.Tab<MapsPage>((App)Application.Current);
+            Device.Tab<MeetScanPage>((App)Application.Current);
+        }
+
+        // Opens the contact with this barcode from the grouped list, as the page shows it again.
         static ContactDetail Open(MeetScanPage page, string code)
         {
+            ShowAgain();
             var groups = Context(page).ItemsGrouped.ToList();
             var group = groups.FindIndex(g => g.Any(c => c.BarCode == code));
             var list = Views(page).OfType<ListView>().First(l => l.IsGroupingEnabled);
