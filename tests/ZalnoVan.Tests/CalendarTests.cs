@@ -88,6 +88,23 @@ namespace ZalnoVan.Tests
         }
 
         [Fact]
+        public void WhenTheServiceFailsARefreshKeepsTheFairsShown()
+        {
+            using (var service = new Service())
+            {
+                service.Fairs(("kept1", "Kept", 0));
+                var (_, _, context) = Open();
+                service.Stop();
+
+                context.RefreshCommand.Execute(null);
+                Device.Settle();
+
+                Assert.Contains(context.ItemsList[1].Items, e => e.Code == "kept1");
+                Assert.True(context.HasItems);
+            }
+        }
+
+        [Fact]
         public void PickingAMonthOrMovingTheCarouselSelectsItsPageAndFilterAndRefreshReloads()
         {
             using (var service = new Service())

@@ -80,6 +80,14 @@ namespace ZalnoVan.Tests
             Environment.SetEnvironmentVariable("ZALNOVAN_MAPSURL", server.Url + "Maps.xml");
         }
 
+        /// <summary>
+        /// The service goes down: the app's calls to it are refused.
+        /// </summary>
+        public void Stop()
+        {
+            server.Dispose();
+        }
+
         public void Dispose()
         {
             server.Dispose();
