@@ -6,6 +6,7 @@ using ZalnoVan.DAL.Services;
 using ZalnoVan.DependencyServices;
 using ZalnoVan.Managers;
 using ZalnoVan.Resources;
+using ZalnoVan.ViewModels;
 using ZalnoVan.Views;
 
 namespace ZalnoVan
@@ -55,6 +56,9 @@ namespace ZalnoVan
             EltevanManager.Initialize();
 
             MainPage = new MainMenu();
+
+            // A new language builds every tab and page again in it.
+            MessagingCenter.Subscribe<LanguagePageViewModel>(this, "CultureChanged", sender => MainPage = new MainMenu());
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Linq;
 using AndroidX.Core.App;
 using Plugin.Messaging;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZalnoVan.DAL.Services;
 using ZalnoVan.Managers;
@@ -64,14 +65,31 @@ namespace ZalnoVan.Tests
             Assert.Equal(new[] { "news" }, topics.Where(t => t.subscribed).Select(t => t.code));
         }
 
+        /// <summary>
+        /// Picks a language on the language page, reached from the main menu shown now, and
+        /// returns the main menu's tab titles once its calendar has loaded.
+        /// </summary>
+        static string[] ChooseLanguage(string handler)
+        {
+            var calendar = Device.Tab<CalendarPage>((App)Application.Current);
+            Device.Tap(calendar, "OnConfigTapped");
+            var settings = Device.Top(calendar);
+            Device.Tap(settings, "OnLanguageTapped");
+            Device.Tap(Device.Top(settings), handler);
+
+            var menu = (TabbedPage)Application.Current.MainPage;
+            var loading = (ViewModels.CalendarPageViewModel)((NavigationPage)menu.Children[0]).RootPage.BindingContext;
+            MainLooper.RunUntil(() => !loading.IsLoading);
+            return menu.Children.Select(tab => tab.Title).ToArray();
+        }
+
         [Fact]
         public void ChoosingALanguageSetsTheAppsCultureAndStoresIt()
         {
-            var settings = OpenSettings();
-            Device.Tap(settings, "OnLanguageTapped");
-            var language = (LanguagePage)Device.Top(settings);
+            Device.Start();
 
-            Device.Tap(language, "OnEnglishSelected");
+            Assert.Equal(new[] { "Calendario", "News", "Planos", "Contactos", "Favs" }, ChooseLanguage("OnSpanishSelected"));
+            Assert.Equal(new[] { "Calendar", "News", "Maps", "Contacts", "Favs" }, ChooseLanguage("OnEnglishSelected"));
 
             Assert.Equal("en-US", AppResources.Culture.Name);
             Assert.Equal("All", AppResources.All);
