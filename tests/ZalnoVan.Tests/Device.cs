@@ -27,8 +27,16 @@ namespace ZalnoVan.Tests
                 PopupNavigation.Instance.PopAsync();
             typeof(MessagingCenter).GetMethod("ClearSubscribers", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             AndroidDevice.Launch(Root);
+            return WaitForCalendar();
+        }
+
+        /// <summary>
+        /// Runs the main menu's calendar load to its end: the contents service skips a load asked
+        /// while it runs.
+        /// </summary>
+        public static App WaitForCalendar()
+        {
             var app = (App)Application.Current;
-            // The calendar's start-up load: the contents service skips a load asked while it runs.
             var calendar = (ViewModels.CalendarPageViewModel)((NavigationPage)((TabbedPage)app.MainPage).Children[0]).RootPage.BindingContext;
             MainLooper.RunUntil(() => !calendar.IsLoading);
             return app;

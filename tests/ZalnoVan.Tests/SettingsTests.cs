@@ -3,7 +3,6 @@ using System.Linq;
 using AndroidX.Core.App;
 using Plugin.Messaging;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 using ZalnoVan.DAL.Services;
 using ZalnoVan.Managers;
@@ -66,8 +65,8 @@ namespace ZalnoVan.Tests
         }
 
         /// <summary>
-        /// Picks a language on the language page, reached from the main menu shown now, and
-        /// returns the main menu's tab titles once its calendar has loaded.
+        /// Picks a language from the main menu shown now and returns the tab titles of the main
+        /// menu shown after.
         /// </summary>
         static string[] ChooseLanguage(string handler)
         {
@@ -76,11 +75,7 @@ namespace ZalnoVan.Tests
             var settings = Device.Top(calendar);
             Device.Tap(settings, "OnLanguageTapped");
             Device.Tap(Device.Top(settings), handler);
-
-            var menu = (TabbedPage)Application.Current.MainPage;
-            var loading = (ViewModels.CalendarPageViewModel)((NavigationPage)menu.Children[0]).RootPage.BindingContext;
-            MainLooper.RunUntil(() => !loading.IsLoading);
-            return menu.Children.Select(tab => tab.Title).ToArray();
+            return ((TabbedPage)Device.WaitForCalendar().MainPage).Children.Select(tab => tab.Title).ToArray();
         }
 
         [Fact]
