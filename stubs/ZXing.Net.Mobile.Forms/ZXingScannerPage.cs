@@ -75,11 +75,10 @@ namespace ZXing.Net.Mobile.Forms
                     continue;
                 }
 
+                // Scanning goes on after a result until the page or its handler stops it.
                 if (result != null && IsScanning && !token.IsCancellationRequested)
                 {
-                    IsScanning = false;
                     OnScanResult?.Invoke(result);
-                    return;
                 }
             }
         }

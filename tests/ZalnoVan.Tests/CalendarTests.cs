@@ -1,10 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZalnoVan.DAL.Services.Enums;
 using ZalnoVan.Model;
+using ZalnoVan.Services;
 using ZalnoVan.ViewModels;
 using ZalnoVan.Views;
 using ZalnoVan.Views.Templates;
@@ -176,6 +182,7 @@ namespace ZalnoVan.Tests
                 Assert.Equal("Tourism", detailContext.Title);
                 Assert.Equal("About Tourism", detailContext.Description);
                 Assert.StartsWith(DateTime.Today.AddDays(5).Day + "/", detailContext.Date);
+                Assert.Equal("0:00", detailContext.Time);
                 Assert.Equal("Fav_Icon", detailContext.FavoriteImage);
 
                 var links = detail.FindByName<Grid>("ButtonLinksGrid");
@@ -211,6 +218,52 @@ namespace ZalnoVan.Tests
                 list.NotifyRowTapped(favs.Items.IndexOf(favs.Items.Single(e => e.Code == "fp1")));
                 Device.Settle();
                 Assert.Equal("Kept", ((EventDetail_ViewModel)page.Navigation.NavigationStack.Last().BindingContext).Title);
+            }
+        }
+
+        [Fact]
+        public void TheFavouritesPageReloadsOnceOnTheMainThreadWhenTheCalendarReloads()
+        {
+            using (var service = new Service())
+            {
+                service.Fairs(("re1", "Reloaded", 3));
+                var (app, _, context) = Open();
+                var favs = (FavsPage_ViewModel)Device.Tab<FavsPage>(app).BindingContext;
+                Device.Tab<CalendarPage>(app);
+                Device.Tab<FavsPage>(app);
+                Device.Tab<CalendarPage>(app);
+                var reloads = new List<bool>();
+                favs.PropertyChanged += (sender, e) => { if (e.PropertyName == "Items") reloads.Add(MainLooper.IsMainThread); };
+
+                context.RefreshCommand.Execute(null);
+                Device.Settle();
+
+                Assert.Equal(new[] { true }, reloads);
+            }
+        }
+
+        [Fact]
+        public void ALoadAskedWhileAnotherRunsIsSkippedAndLeavesTheCalendarBusy()
+        {
+            Device.Start();
+            var held = new TcpListener(IPAddress.Loopback, 0);
+            held.Start();
+            Environment.SetEnvironmentVariable("ZALNOVAN_URLBASE", "http://127.0.0.1:" + ((IPEndPoint)held.LocalEndpoint).Port + "/");
+            try
+            {
+                var contents = ContentService.GetInstance();
+                var first = contents.GetContentFromServiceAndUpate(TipoContenido.Noticias, false, false);
+
+                Assert.True(Device.Wait(contents.GetContentFromServiceAndUpate(TipoContenido.Noticias, false, false)));
+                Assert.Null(contents.FeriasCalendarioActual);
+                held.Stop();
+                Device.Wait(first);
+                Assert.NotNull(contents.FeriasCalendarioActual);
+            }
+            finally
+            {
+                held.Stop();
+                Environment.SetEnvironmentVariable("ZALNOVAN_URLBASE", null);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Plugin.Messaging;
 using Plugin.Permissions;
@@ -15,6 +16,7 @@ using ZalnoVan.DAL.Services;
 using ZalnoVan.Resources;
 using ZalnoVan.ViewModels;
 using ZalnoVan.Views;
+using ZXing.Net.Mobile.Forms;
 
 namespace ZalnoVan.Tests
 {
@@ -200,6 +202,17 @@ namespace ZalnoVan.Tests
             Assert.Equal(new[] { "28001", "Madrid", spain }, new[] { c.ZipCode, c.State, c.Country });
         }
 
+        [Fact]
+        public void ABarcodeTooShortToHoldABadgeTypeKeepsTheFieldsAsRead()
+        {
+            var page = Contacts();
+
+            Scan(page, "N/T/C/A/53000/City/State/Country/1/2/e/Q7");
+
+            var c = Context(page).RContact;
+            Assert.Equal(new[] { "53000", "State", "Country", "Q7" }, new[] { c.ZipCode, c.State, c.Country, c.BarCode });
+        }
+
         static MeetScanPage Contacts()
         {
             return Device.Tab<MeetScanPage>(Device.Start());
@@ -221,8 +234,10 @@ namespace ZalnoVan.Tests
         {
             Application.Current.Properties["ShowScanHelp"] = false;
             Device.Tap(page, "HandleScanClicked");
-            Assert.Single(Application.Current.MainPage.Navigation.ModalStack);
+            var scanner = (ZXingScannerPage)((NavigationPage)Assert.Single(Application.Current.MainPage.Navigation.ModalStack)).CurrentPage;
             Badge.Show(badge);
+            // The first read stops the scanner, before the page closes on the main thread.
+            Assert.True(SpinWait.SpinUntil(() => !scanner.IsScanning, 10000));
             Assert.True(MainLooper.RunUntil(() => Application.Current.MainPage.Navigation.ModalStack.Count == 0));
             Device.Settle();
         }

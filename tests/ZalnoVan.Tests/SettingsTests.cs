@@ -43,10 +43,20 @@ namespace ZalnoVan.Tests
 
             EltevanSdk.FailNext(500, "push server down");
             toggle.IsToggled = true;
+            Device.Settle();
 
             Assert.False(toggle.IsToggled);
             Assert.False(EltevanSdk.DeviceEnabled);
             Assert.Equal(false, Application.Current.Properties["NotificationsEnabled"]);
+
+            // Putting the switch back sends no request of its own: the device the push server
+            // has on stays on.
+            EltevanManager.DeviceEnable();
+            EltevanSdk.FailNext(500, "push server down");
+            toggle.IsToggled = true;
+            Device.Settle();
+            Assert.False(toggle.IsToggled);
+            Assert.True(EltevanSdk.DeviceEnabled);
             toggle.IsToggled = true;
         }
 

@@ -31,8 +31,9 @@ namespace ZalnoVan.Model
             }
 
             string favs = (string)Xamarin.Forms.Application.Current.Properties["Favorites"];
-            // Codes must not contain commas. An empty stored string splits into a single "" entry.
-            FavoritesList = new List<string>(favs.Split(','));
+            // Codes must not contain commas. Empty entries, as an empty stored string gives, are
+            // dropped.
+            FavoritesList = new List<string>(favs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         /// <summary>

@@ -123,12 +123,11 @@ namespace ZalnoVan.Services
             {
                 if (fromCache)
                 {
-                    // The cached branch ignores RecuperarFeriasCalendario's result and returns
-                    // true even if the database read failed and was logged.
-                    await RecuperarFeriasCalendario(actual);
+                    // The cached branch reports RecuperarFeriasCalendario's result, so a failed
+                    // database read is not taken for a loaded calendar.
+                    ret = await RecuperarFeriasCalendario(actual);
 
                     CalculateCodigo(actual);
-                    ret = true;
                 }
                 else
                 {
@@ -498,10 +497,10 @@ namespace ZalnoVan.Services
         public async Task<bool> GetContentFromServiceAndUpate(TipoContenido tipo, bool fromCache, bool imagenes)
         {
             bool ret = true;
+            var key = false;
 
             try
             {
-                var key = false;
                 lock (_syncLock)
                 {
                     if (!_actualizandoCache)
@@ -541,9 +540,10 @@ namespace ZalnoVan.Services
             }
             finally
             {
-                // This runs even for a caller that never took the flag, so a skipped call clears
-                // the flag while another load may still be running.
-                _actualizandoCache = false;
+                // Only the caller that took the flag clears it, so a skipped call leaves a running
+                // load marked as running.
+                if (key)
+                    _actualizandoCache = false;
             }
 
             return ret;

@@ -151,10 +151,10 @@ namespace ZalnoVan.ViewModels
 
             if (Item.StartDate.HasValue)
             {
-                // Fields are not zero-padded: 5 March 2024 at 9:05 shows "5/3/2024" and "9:5".
+                // Only the minute is zero-padded: 5 March 2024 at 9:05 shows "5/3/2024" and "9:05".
                 Date = Item.StartDate.Value.Day.ToString() + "/" + Item.StartDate.Value.Month.ToString() + "/" + Item.StartDate.Value.Year.ToString();
 
-                Time = Item.StartDate.Value.Hour.ToString() + ":" + Item.StartDate.Value.Minute.ToString();
+                Time = Item.StartDate.Value.Hour.ToString() + ":" + Item.StartDate.Value.Minute.ToString("00");
 
                 if (Item.EndDate.HasValue)
                     Date += " - " + Item.EndDate.Value.Day.ToString() + "/" + Item.EndDate.Value.Month.ToString() + "/" + Item.EndDate.Value.Year.ToString();

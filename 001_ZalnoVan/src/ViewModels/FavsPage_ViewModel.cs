@@ -140,13 +140,13 @@ namespace ZalnoVan.ViewModels
         /// </summary>
         public async void Load()
         {
-            // The work runs on a background thread, so the property-changed notifications raised
-            // here do not come from the UI thread.
+            // The list is gathered on a background thread; the bound properties are set on the UI
+            // thread once it is full.
             await Task.Run(() =>
             {
                 // A new collection replaces the old one on every call and each call fills its own,
                 // so repeated or overlapping Loads never show duplicates.
-                var items = Items = new ObservableCollection<ZalnoVan.Model.Event>();
+                var items = new ObservableCollection<ZalnoVan.Model.Event>();
 
                 #region Get Favorites
 
@@ -169,11 +169,15 @@ namespace ZalnoVan.ViewModels
                 }
 
                 #endregion
-                if (Items != null)
+                Device.BeginInvokeOnMainThread(() =>
                 {
-                    FavsList_IsVisible = Items.Count > 0;
-                    NoFavsLabel_IsVisible = !FavsList_IsVisible;
-                }
+                    Items = items;
+                    if (Items != null)
+                    {
+                        FavsList_IsVisible = Items.Count > 0;
+                        NoFavsLabel_IsVisible = !FavsList_IsVisible;
+                    }
+                });
 
             });
         }

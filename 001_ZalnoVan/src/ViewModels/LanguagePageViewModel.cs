@@ -89,9 +89,8 @@ namespace ZalnoVan.ViewModels
                 idioma.TwoLetterISOLanguageName = CultureInfo.DefaultThreadCurrentCulture.TwoLetterISOLanguageName;
                 await ContenidoDatabase.Instance.Idiomas.Update(idioma);
             }
-            // The analytics label is "Castellano" only for lowercase "es"; "Es" is logged as
-            // "Ingles" even though Spanish is selected.
-            GoogleAnalytics.Current.Tracker.SendEvent("Configuración", Lang == "es" ? "Castellano" : "Ingles");
+            // The analytics label is "Castellano" for either code that selects Spanish.
+            GoogleAnalytics.Current.Tracker.SendEvent("Configuración", Lang == "es" || Lang == "Es" ? "Castellano" : "Ingles");
             // Pages subscribed to "CultureChanged" use it to reload their localized text.
             MessagingCenter.Send<LanguagePageViewModel>(this, "CultureChanged");
 

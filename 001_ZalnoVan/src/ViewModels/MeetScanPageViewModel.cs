@@ -224,9 +224,11 @@ namespace ZalnoVan.ViewModels
                 page.ToolbarItems.Add(newbutton);
 
                 // Scan results arrive off the UI thread, so navigation and the property updates
-                // are sent to the main thread.
+                // are sent to the main thread. Scanning stops at the first result, so the badge is
+                // read once before the page closes.
                 page.OnScanResult += (result) =>
                 {
+                    page.IsScanning = false;
 
                     Device.BeginInvokeOnMainThread(() =>
                     {
@@ -273,8 +275,9 @@ namespace ZalnoVan.ViewModels
             {
                 string[] rList = Result.Split('/');
 
-                // With fewer than 12 fields the contact stays empty. In the text fields '#' is
-                // turned back into 'Ñ'; zip, phone, fax, email and barcode are kept as read.
+                // With fewer than 12 fields the contact stays empty and Result is set to "ERR", so
+                // it is not saved. In the text fields '#' is turned back into 'Ñ'; zip, phone, fax,
+                // email and barcode are kept as read.
                 if (rList != null && rList.Length > 0 && rList.Length >= 12)
                 {
                     RContact.Name = rList[0].Replace('#', 'Ñ');
@@ -290,9 +293,9 @@ namespace ZalnoVan.ViewModels
                     RContact.Email = rList[10];
                     RContact.BarCode = rList[11];
 
-                    // Needs the barcode to have at least three characters; a shorter barcode
-                    // throws here.
-                    if (RContact.BarCode[2] == '1' || RContact.BarCode[2] == '2' || RContact.BarCode[2] == '3' || RContact.BarCode[2] == '8')
+                    // The third character of the barcode is the badge type; a shorter barcode has
+                    // none.
+                    if (RContact.BarCode.Length > 2 && (RContact.BarCode[2] == '1' || RContact.BarCode[2] == '2' || RContact.BarCode[2] == '3' || RContact.BarCode[2] == '8'))
                     {
                         // For these barcode types the zip codes 53000 and 53001 are cleared; any
                         // other zip shifts the country field into State and sets the country to
@@ -308,6 +311,10 @@ namespace ZalnoVan.ViewModels
                         }
 
                     }
+                }
+                else
+                {
+                    Result = "ERR";
                 }
             }
             else
@@ -413,8 +420,8 @@ namespace ZalnoVan.ViewModels
         /// <returns>string with contact details seperated by ';' ready for export in .csv format</returns>
         private string BuildContactsContent(IEnumerable<ContactEntity> contacts)
         {
-            // Fields are joined with ';' and are not quoted, so a value containing ';' or a line
-            // break shifts the columns.
+            // Fields are joined with ';'; a value containing ';', a quote or a line break is
+            // quoted, its quotes doubled, so it keeps its column.
             var separator = ";";
             var text = string.Empty;
 
@@ -452,7 +459,7 @@ namespace ZalnoVan.ViewModels
                      item.Address, 
                      item.ZipCode
                 };
-                text += string.Join(separator, row);
+                text += string.Join(separator, row.Select(f => f != null && f.IndexOfAny(new[] { ';', '"', '\r', '\n' }) >= 0 ? "\"" + f.Replace("\"", "\"\"") + "\"" : f));
                 text += Environment.NewLine;
             }
 

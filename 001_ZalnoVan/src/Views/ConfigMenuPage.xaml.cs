@@ -138,10 +138,15 @@ namespace ZalnoVan.Views
                     },
                     (code, message) =>
                     {
-                        // Setting IsToggled raises Toggled again with the opposite value, which
-                        // sends a second request to the provider.
+                        // The switch is put back on the UI thread with the handler unhooked, so
+                        // the revert sends no request of its own to the provider.
                         tempNotificationEnabled = !e.Value;
-                        ((Switch)sender).IsToggled = tempNotificationEnabled;
+                        Device.BeginInvokeOnMainThread(() =>
+                        {
+                            ((Switch)sender).Toggled -= HandleNotificationsToggled;
+                            ((Switch)sender).IsToggled = tempNotificationEnabled;
+                            ((Switch)sender).Toggled += HandleNotificationsToggled;
+                        });
                     });
                 }
                 else
@@ -155,7 +160,12 @@ namespace ZalnoVan.Views
                     (code, message) =>
                     {
                         tempNotificationEnabled = !e.Value;
-                        ((Switch)sender).IsToggled = tempNotificationEnabled;
+                        Device.BeginInvokeOnMainThread(() =>
+                        {
+                            ((Switch)sender).Toggled -= HandleNotificationsToggled;
+                            ((Switch)sender).IsToggled = tempNotificationEnabled;
+                            ((Switch)sender).Toggled += HandleNotificationsToggled;
+                        });
                     });
                 }
             }

@@ -37,8 +37,10 @@ namespace ZalnoVan.Views
                 App.CultureChanged = false;
             }
 
-            // These subscriptions are made each time the page appears, and no unsubscribe is shown
-            // here.
+            // Each appearance replaces the page's earlier subscriptions, so one message reloads the
+            // list once.
+            MessagingCenter.Unsubscribe<MainMenu>(this, "AndroidBugFavs");
+            MessagingCenter.Unsubscribe<ViewModels.CalendarPageViewModel>(this, "AndroidFavsReload");
             MessagingCenter.Subscribe<MainMenu>(this, "AndroidBugFavs", (sender) =>
             {
                 // Reloads only when the list is still empty, so a list that is already filled is

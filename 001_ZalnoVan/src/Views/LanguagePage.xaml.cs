@@ -16,8 +16,8 @@ namespace ZalnoVan.Views
             InitializeComponent();
             Context = new LanguagePageViewModel();
             BindingContext = Context;
-            // Sets the check images from the stored language. The handlers below change the
-            // language only through the view model and do not update the images.
+            // Sets the check images from the stored language; the handlers below update them with
+            // the language they choose.
             ChangeLanguage(Context.Lang);
         }
 
@@ -26,6 +26,7 @@ namespace ZalnoVan.Views
             var newLang = "en";
             LoggerManager.CaptureEvent(EventCategory.Navigation, EventAction.ConfigChangeLanguage, newLang);
             Context.ChangeLanguage(newLang);
+            ChangeLanguage(newLang);
         }
 
         private void OnSpanishSelected(object sender, EventArgs args)
@@ -33,6 +34,7 @@ namespace ZalnoVan.Views
             var newLang = "es";
             LoggerManager.CaptureEvent(EventCategory.Navigation, EventAction.ConfigChangeLanguage, newLang);
             Context.ChangeLanguage(newLang);
+            ChangeLanguage(newLang);
         }
 
         private void ChangeLanguage(string SelLang)

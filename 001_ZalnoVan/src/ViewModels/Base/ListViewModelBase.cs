@@ -28,6 +28,8 @@ namespace ZalnoVan.ViewModels.Base
                     return;
                 isBusy = value;
                 OnPropertyChanged("IsBusy");
+                // Bound controls re-read CanExecute, so refresh is blocked while busy.
+                (refreshDataCommand as Command)?.ChangeCanExecute();
             }
         }
 
