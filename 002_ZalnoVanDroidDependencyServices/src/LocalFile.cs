@@ -24,7 +24,7 @@ namespace ZalnoVan.Droid.DependencyServices
         public Task ShareFile(string Title, string Message, string FileName, string Content) 
         {
             Android.Net.Uri ruta = Android.Net.Uri.Empty;
-            if (Build.VERSION.SdkInt == BuildVersionCodes.R)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
             {
                 var builder = new StrictMode.VmPolicy.Builder();
                 StrictMode.SetVmPolicy(builder.Build());

@@ -145,6 +145,19 @@ namespace ZalnoVan.Tests
             Assert.Equal(names.OrderBy(n => n), names);
             Assert.True(names.IndexOf("ABEL " + word) < names.IndexOf("ZOE " + word));
             Assert.Contains("ZOE " + word + ";Zeta;Boss;644;645;zoe@zeta.example;Spain;Barcelona;Barcelona;Av 9;08001", lines);
+
+            // A device newer than API 30 shares the file through the provider too.
+            Android.OS.Build.VERSION.SdkInt = Android.OS.BuildVersionCodes.S;
+            try
+            {
+                Device.Tap(page, "HandleExportTapped");
+                Device.Tap(PopupNavigation.Instance.PopupStack.Last(), "ExportClicked");
+                Assert.Equal("content://com.zalnovan.app.provider/external_files/contacts.csv", Android.App.Application.StartedActivities.Last().Target.Extras["android.intent.extra.STREAM"].ToString());
+            }
+            finally
+            {
+                Android.OS.Build.VERSION.SdkInt = Android.OS.BuildVersionCodes.R;
+            }
         }
 
         [Fact]
