@@ -8,6 +8,8 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
+using ZalnoVan.DAL.Entities;
+using ZalnoVan.DAL.Services;
 using ZalnoVan.DAL.Services.Enums;
 using ZalnoVan.Model;
 using ZalnoVan.Services;
@@ -265,6 +267,16 @@ namespace ZalnoVan.Tests
                 held.Stop();
                 Environment.SetEnvironmentVariable("ZALNOVAN_URLBASE", null);
             }
+        }
+
+        [Fact]
+        public void StoredWeekCalendarsAreFoundByTheYearTheyStart()
+        {
+            Device.Start();
+            var week = new CalendarioSemanaEntity { FechaInicial = new DateTime(2031, 5, 5), FechaFinal = new DateTime(2031, 5, 11) };
+            Device.Wait(ContenidoDatabase.Instance.FeriasSemanales.Insert(week));
+
+            Assert.Equal(new[] { week.ID }, ContenidoDatabase.Instance.FeriasSemanales.GetByYear(2031));
         }
 
         [Fact]

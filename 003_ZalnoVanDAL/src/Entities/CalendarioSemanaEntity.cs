@@ -2,6 +2,10 @@ using System.Collections.Generic;
 
 namespace ZalnoVan.DAL.Entities
 {
+    /// <summary>
+    /// Stored in the table CalendarioSemana, the name its repository's SQL uses.
+    /// </summary>
+    [SQLite.Table("CalendarioSemana")]
     public class CalendarioSemanaEntity : Base.CalendarioBaseEntity
     {
         public CalendarioSemanaEntity()

@@ -30,7 +30,7 @@ namespace ZalnoVan.DAL.Repositorios
         public List<int> GetByYear(int agno)
         {
             var query = $"select ID from CalendarioSemana where FechaInicial is not null and strftime('%Y', FechaInicial) = '{agno.ToString()}'";
-            return db.GetConnection().CreateCommand(query).ExecuteQuery<int>();
+            return db.GetConnection().QueryScalars<int>(query);
         }
 
         /// <summary>
