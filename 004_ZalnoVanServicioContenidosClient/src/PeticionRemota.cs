@@ -20,11 +20,6 @@ namespace ZalnoVan.ServicioContenidosClient
         private HttpClient client;
 
         /// <summary>
-        /// Mecanismo para cancelar peticiones del servicio rest de forma asíncrona
-        /// </summary>
-        private CancellationTokenSource cts;
-
-        /// <summary>
         /// Crea un cliente con las propiedades para realizar peticiones con el servicio rest
         /// </summary>
         public PeticionRemota()
@@ -34,6 +29,9 @@ namespace ZalnoVan.ServicioContenidosClient
 
         public void Dispose()
         {
+            // Releases the client and its handler; a request still running is cancelled and
+            // releases its own cancellation source.
+            this.client?.Dispose();
         }
 
         /// <summary>
@@ -72,14 +70,13 @@ namespace ZalnoVan.ServicioContenidosClient
             
             try
             {
-                if (this.cts == null)
+                // A new source is created per request and released when it ends, so its countdown
+                // to automatic cancellation starts at that request and concurrent requests do not
+                // share it. A timeout surfaces as OperationCanceledException.
+                using (var cts = new CancellationTokenSource(Settings.Current.TiempoEspera))
                 {
-                    // A new source is created per request, so its countdown to automatic
-                    // cancellation starts at that request. A timeout surfaces as
-                    // OperationCanceledException.
-                    this.cts = new CancellationTokenSource(Settings.Current.TiempoEspera);
+                    response = await this.client.GetAsync(metodo, cts.Token);
                 }
-                response = await this.client.GetAsync(metodo, this.cts.Token);
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -103,12 +100,6 @@ namespace ZalnoVan.ServicioContenidosClient
             {
                 // cualquier otra excepción la dejamos subir
                 throw;
-            }
-            finally
-            {
-                // A cancelled source stays cancelled, so it is cleared to make the next request
-                // start with a fresh timeout.
-                this.cts = null;
             }
             
             return resultado;
