@@ -62,8 +62,8 @@ namespace ZalnoVan.Controls
                 return;
 			}
 
-			// Indexes 0 and 1 both scroll to the very start instead of to the item's offset.
-			if (SelectedItemIndex < 2)
+			// Index 0 scrolls to the very start.
+			if (SelectedItemIndex < 1)
             {                
 				this.ScrollToAsync(0, 0, false);
                 return;
