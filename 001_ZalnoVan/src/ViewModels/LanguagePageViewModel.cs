@@ -91,7 +91,7 @@ namespace ZalnoVan.ViewModels
             }
             // The analytics label is "Castellano" for either code that selects Spanish.
             GoogleAnalytics.Current.Tracker.SendEvent("Configuración", Lang == "es" || Lang == "Es" ? "Castellano" : "Ingles");
-            // Pages subscribed to "CultureChanged" use it to reload their localized text.
+            // The app rebuilds its main menu on "CultureChanged", so every page shows the new language.
             MessagingCenter.Send<LanguagePageViewModel>(this, "CultureChanged");
 
         }
