@@ -32,11 +32,11 @@ namespace ZalnoVan.Converters
 						case "F":
 							if (((CalendarioEntity)value).FechaFinal.HasValue)
 							{
-								string fechaPrimerDia = string.Format("{0:ddd d MMM}", ((CalendarioEntity)value).FechaFinal.Value);
+								string fechaFinal = string.Format("{0:ddd d MMM}", ((CalendarioEntity)value).FechaFinal.Value);
 								// The year suffix is added only when the end date's year is later
 								// than the current year.
-								string fechaust = ((CalendarioEntity)value).FechaFinal.Value.Year <= DateTime.Now.Year ? "" : " (" + ((CalendarioEntity)value).FechaFinal.Value.Year.ToString() + ")";
-								result = fechaPrimerDia + fechaust;
+								string sufijoAgno = ((CalendarioEntity)value).FechaFinal.Value.Year <= DateTime.Now.Year ? "" : " (" + ((CalendarioEntity)value).FechaFinal.Value.Year.ToString() + ")";
+								result = fechaFinal + sufijoAgno;
 							}
 							break;
 					}		

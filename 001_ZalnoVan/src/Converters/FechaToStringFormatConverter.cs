@@ -27,11 +27,11 @@ namespace ZalnoVan.Converters
 				case "F":
 					if(value != null)
 					{
-						string fechaPrimerDia = string.Format("{0:ddd d MMM}", (DateTime)value);
+						string fechaFinal = string.Format("{0:ddd d MMM}", (DateTime)value);
 						// "F" appends " (yyyy)" only for dates in a later year than the current
 						// one. A date in this year or earlier gets no suffix.
-						string fechaust = ((DateTime)value).Year <= DateTime.Now.Year ? "" : " (" + ((DateTime)value).Year.ToString() + ")";
-						result = fechaPrimerDia + fechaust;
+						string sufijoAgno = ((DateTime)value).Year <= DateTime.Now.Year ? "" : " (" + ((DateTime)value).Year.ToString() + ")";
+						result = fechaFinal + sufijoAgno;
 					}
 					break;
 			}		

@@ -95,9 +95,9 @@ namespace ZalnoVan.Helpers
         public async static Task<Byte[]> ImageUrlToBytes(string url)
         {
             Byte[] theImage;
-            using (HttpClient webClient = new HttpClient())
+            using (HttpClient httpClient = new HttpClient())
             {
-                theImage = await webClient.GetByteArrayAsync(url).ConfigureAwait(continueOnCapturedContext: false);
+                theImage = await httpClient.GetByteArrayAsync(url).ConfigureAwait(continueOnCapturedContext: false);
             }
             return theImage;
         }

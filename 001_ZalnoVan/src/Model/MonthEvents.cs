@@ -65,12 +65,12 @@ namespace ZalnoVan.Model
         #endregion
 
         /// <summary>
-        /// Numberm is the month number stored in Month; Name is shown as given.
+        /// Number is the month number stored in Month; Name is shown as given.
         /// </summary>
-        public MonthEvents(string Name, int Numberm, ObservableCollection<Event> List, int Year)
+        public MonthEvents(string Name, int Number, ObservableCollection<Event> List, int Year)
         {
             MonthName = Name;
-            Month = Numberm;
+            Month = Number;
             Items = List;
             this.Year = Year;
         }

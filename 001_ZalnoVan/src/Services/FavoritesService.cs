@@ -66,7 +66,7 @@ namespace ZalnoVan.Services
 
             if (Application.Current.Properties["FavoriteItemsCodes"].ToString() != string.Empty)
             {
-                bool saveCode = false;
+                bool wasFavorite = false;
                 string[] split = Application.Current.Properties["FavoriteItemsCodes"].ToString().Split('_');
                 int cont = 0;
                 foreach (string s in split)
@@ -74,7 +74,7 @@ namespace ZalnoVan.Services
                     if (s != null)
                     {
                         if (code == s)
-                            saveCode = true;
+                            wasFavorite = true;
                         else
                         {
                             // The separator goes only before the second and later kept codes. With
@@ -87,7 +87,7 @@ namespace ZalnoVan.Services
 
                 // With "7" and code "9", the result is "7_9". If every stored code matched, this
                 // leaves newVal empty, which clears the favourites.
-                if (!saveCode)
+                if (!wasFavorite)
                     newVal += "_" + code;
             }
             else

@@ -57,11 +57,11 @@ namespace ZalnoVan.ViewModels
 
                 // Looks up the filter at the new index for the analytics label; nothing is logged
                 // when Months is null or the index is past its end.
-                var eventName = Months?.ElementAtOrDefault(carouselIndex);
-                if (eventName == null)
+                var month = Months?.ElementAtOrDefault(carouselIndex);
+                if (month == null)
                     return;
 
-                LoggerManager.CaptureEvent(EventCategory.calendario, EventAction.visualiza_calendario, eventName.Name);
+                LoggerManager.CaptureEvent(EventCategory.calendario, EventAction.visualiza_calendario, month.Name);
             }
         }
 

@@ -154,13 +154,13 @@ namespace ZalnoVan.ViewModels
                 {
                     // ToList takes a copy, so later changes to the shared EventList do not affect
                     // this loop.
-                    var tempEventList2 = ContentService.GetInstance().EventList.ToList();
+                    var tempEventList = ContentService.GetInstance().EventList.ToList();
 
-                    if (tempEventList2 != null && tempEventList2.Count() > 0)
+                    if (tempEventList != null && tempEventList.Count() > 0)
                     {
                         // Distinct with Event.EqualityComparer keeps one entry per event as that
                         // comparer defines equality.
-                        var tempFavoriteList = tempEventList2.Where(x => x.Favorite.Equals(true)).Distinct(Event.EqualityComparer);
+                        var tempFavoriteList = tempEventList.Where(x => x.Favorite.Equals(true)).Distinct(Event.EqualityComparer);
                         foreach (Event e in tempFavoriteList)
                         {
                             items.Add(e);

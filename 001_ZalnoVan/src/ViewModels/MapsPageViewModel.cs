@@ -141,9 +141,9 @@ namespace ZalnoVan.ViewModels
                    OnChanged_ImageURL?.Invoke(this, null);
                     IsLoading = false;
                 });
-                ItemSelectedCommand = new Command<object>((object @object) =>
+                ItemSelectedCommand = new Command<object>((object item) =>
                 {
-                    Value = @object?.ToString(); //Debug purpose
+                    Value = item?.ToString(); //Debug purpose
                 });
 
             }

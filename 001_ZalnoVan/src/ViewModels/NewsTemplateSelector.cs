@@ -12,8 +12,8 @@ namespace ZalnoVan.ViewModels
         /// </summary>
         protected override DataTemplate OnSelectTemplate(object item, BindableObject container)
         {
-            var activity = (NoticiaEntity)item;
-            if (activity.Destacada)
+            var noticia = (NoticiaEntity)item;
+            if (noticia.Destacada)
                 return DestacadaTemplate;
             else
                 return NormalTemplate;

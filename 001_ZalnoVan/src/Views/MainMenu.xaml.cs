@@ -22,8 +22,8 @@ namespace ZalnoVan.Views
                 // is tabbed.
                 if (App.Current.MainPage is TabbedPage)
                 {
-                    var isTabPage = (TabbedPage)App.Current.MainPage;
-                    var currentPage = isTabPage.CurrentPage;
+                    var tabbedPage = (TabbedPage)App.Current.MainPage;
+                    var currentPage = tabbedPage.CurrentPage;
 
                     // Exact, case-sensitive title match, so renaming the News or Favs tab silently
                     // stops its message. A null title throws.
