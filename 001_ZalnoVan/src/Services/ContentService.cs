@@ -138,9 +138,9 @@ namespace ZalnoVan.Services
                             // Current year runs from now to 31 December, so past months of this
                             // year are not requested; e.g. loading on 15 May asks for 15 May to 31
                             // Dec.
-                            var cc = await GetMesesByEventosCalendario(await client.ObtenerEventosCalendario(DateTime.Now, new DateTime(DateTime.Now.Year, 12, 31), CurrentCulture.TwoLetterISOLanguageName));
+                            var meses = await GetMesesByEventosCalendario(await client.ObtenerEventosCalendario(DateTime.Now, new DateTime(DateTime.Now.Year, 12, 31), CurrentCulture.TwoLetterISOLanguageName));
 
-                            _feriasCalendarioActual = new ObservableCollection<MesEntity>(cc);
+                            _feriasCalendarioActual = new ObservableCollection<MesEntity>(meses);
 
                             // Rebuilds EventList from the fresh months; it must run after
                             // _feriasCalendarioActual is assigned, or the list would reflect the
@@ -156,9 +156,9 @@ namespace ZalnoVan.Services
                         {
                             // Next year is requested in full, 1 January to 31 December of Year +
                             // 1.
-                            var cc = await GetMesesByEventosCalendario(await client.ObtenerEventosCalendario(new DateTime(DateTime.Now.Year + 1, 1, 1), new DateTime(DateTime.Now.Year + 1, 12, 31), CurrentCulture.TwoLetterISOLanguageName));
+                            var meses = await GetMesesByEventosCalendario(await client.ObtenerEventosCalendario(new DateTime(DateTime.Now.Year + 1, 1, 1), new DateTime(DateTime.Now.Year + 1, 12, 31), CurrentCulture.TwoLetterISOLanguageName));
 
-                            _feriasCalendarioSiguiente = new ObservableCollection<MesEntity>(cc);
+                            _feriasCalendarioSiguiente = new ObservableCollection<MesEntity>(meses);
 
                             // For next year EventList is not cleared, so these events are appended
                             // to whatever the current-year build left in it.
@@ -564,11 +564,11 @@ namespace ZalnoVan.Services
             }
             else
             {
-                IEnumerable<IdiomaEntity> i = await ContenidoDatabase.Instance.Idiomas.Get();
+                IEnumerable<IdiomaEntity> idiomas = await ContenidoDatabase.Instance.Idiomas.Get();
 
                 // Only the first stored language is used; values other than "es" and "en" leave
                 // the app language unchanged.
-                switch (i.First().TwoLetterISOLanguageName)
+                switch (idiomas.First().TwoLetterISOLanguageName)
                 {
                     case "es":
                         App.EstablecerIdioma(false, "es-ES");
@@ -660,7 +660,7 @@ namespace ZalnoVan.Services
         {
             // Runs on a worker thread and fills EventDataList, an ObservableCollection, from
             // there, so bound views would be notified off the UI thread.
-            var calendario = await Task.Run(() =>
+            return await Task.Run(() =>
            {
                try
                {
@@ -748,8 +748,6 @@ namespace ZalnoVan.Services
 
                return null;
            });
-
-            return calendario;
         }
     }
 }

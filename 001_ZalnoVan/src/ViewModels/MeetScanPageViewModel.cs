@@ -330,9 +330,7 @@ namespace ZalnoVan.ViewModels
         {
             LoggerManager.CaptureEvent(EventCategory.MeetScanContactPage, EventAction.MeetScanContactPage_ScanSuccessful, RContact.BarCode);
             await ContentService.GetInstance().GetContacts();
-            ObservableCollection<ContactEntity> tempData = new ObservableCollection<ContactEntity>();
-
-            tempData = ContentService.GetInstance().Contactos;
+            ObservableCollection<ContactEntity> tempData = ContentService.GetInstance().Contactos;
 
             bool todosIguales = false;
 

@@ -44,7 +44,7 @@ namespace ZalnoVan.Views
                 } 
                 else
                 {
-                    NotificationsToggle.IsToggled = tempNotificationEnabled; ;
+                    NotificationsToggle.IsToggled = tempNotificationEnabled;
                 }
             } else
             {

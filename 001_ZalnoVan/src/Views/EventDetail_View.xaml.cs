@@ -7,7 +7,6 @@ namespace ZalnoVan.Views
     using ZalnoVan.Model;
     using ZalnoVan.Services;
     using ZalnoVan.ViewModels;
-    using Model;
     using Rg.Plugins.Popup.Services;
     using Xamarin.Essentials;
     using Xamarin.Forms;

@@ -4,8 +4,8 @@ namespace ZalnoVan.Views
     using Xamarin.Forms.Xaml;
     
     
-	[Xamarin.Forms.Xaml.XamlCompilationAttribute(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class LegalMeetScan : Xamarin.Forms.ContentPage
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class LegalMeetScan : ContentPage
     {
 
 		public LegalMeetScan()

@@ -97,7 +97,7 @@ namespace ZalnoVan.Views
 
             LoggerManager.CaptureEvent(EventCategory.GENERAL_CONTACTOS, EventAction.GENERAL_CONTACT_OPEN, item.BarCode);
 
-            Navigation.PushAsync(new ContactDetail((ContactEntity)e.Item));
+            Navigation.PushAsync(new ContactDetail(item));
         }
 
         void ImageButton_Clicked(object sender, EventArgs e)

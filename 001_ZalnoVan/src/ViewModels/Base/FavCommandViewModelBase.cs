@@ -6,8 +6,6 @@ using ZalnoVan.Services;
 using ZalnoVan.DAL.Entities;
 using ZalnoVan.DAL.Services.Enums;
 
-using ImageKey = System.String;
-
 namespace ZalnoVan.ViewModels.Base
 {
     /// <summary>
