@@ -29,7 +29,7 @@ namespace ZalnoVan.Droid.DependencyServices
                 var builder = new StrictMode.VmPolicy.Builder();
                 StrictMode.SetVmPolicy(builder.Build());
                 var externalPath = Application.Context.GetExternalFilesDir(null).AbsolutePath;
-                var filePath = System.IO.Path.Combine(externalPath.ToString(), FileName);
+                var filePath = System.IO.Path.Combine(externalPath, FileName);
                 // Overwrites any existing file of that name; Encoding.UTF8 writes a byte-order
                 // mark first.
                 System.IO.File.WriteAllText(filePath, Content, Encoding.UTF8);
@@ -56,7 +56,7 @@ namespace ZalnoVan.Droid.DependencyServices
                 var builder = new StrictMode.VmPolicy.Builder();
                 StrictMode.SetVmPolicy(builder.Build());
                 var externalPath = Application.Context.GetExternalFilesDir(null).AbsolutePath;
-                var filePath = System.IO.Path.Combine(externalPath.ToString(), FileName);
+                var filePath = System.IO.Path.Combine(externalPath, FileName);
                 System.IO.File.WriteAllText(filePath, Content, Encoding.UTF8);
                 var archivo = new Java.IO.File(filePath);
 
