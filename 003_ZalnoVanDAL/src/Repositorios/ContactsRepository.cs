@@ -13,7 +13,7 @@ namespace ZalnoVan.DAL.Repositorios
         public ContactsRepository(SQLiteAsyncConnection db) : base(db)
         {
         }
-        public async new Task<List<ContactEntity>> GetAll()
+        public async Task<List<ContactEntity>> GetAll()
         {
             return await db.Table<ContactEntity>().ToListAsync();
         }
