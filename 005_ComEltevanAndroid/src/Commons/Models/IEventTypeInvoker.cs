@@ -4,7 +4,7 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Com.Eltevan.Android.Commons.Models {
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.eltevan.android.commons.models']/interface[@name='IEventType']"
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.eltevan.android.commons.models']/interface[@name='EventType']"
 	[global::Android.Runtime.Register ("com/eltevan/android/commons/models/EventType", DoNotGenerateAcw=true)]
 	internal class IEventTypeInvoker : global::Java.Lang.Object, global::Com.Eltevan.Android.Commons.Models.IEventType {
 		/// <summary>

@@ -4,8 +4,8 @@ using Java.Interop;
 
 namespace Com.Eltevan.Android.Inbox.Callbacks {
 	/// <summary>
-	/// The generated half of InboxAuthenticationCallback that InboxAuthenticationCallback.cs
-	/// lacks: its member table and constructors.
+	/// The member table and activation constructor of InboxAuthenticationCallback; its callback
+	/// methods and invoker are in InboxAuthenticationCallback.cs.
 	/// </summary>
 	public abstract partial class InboxAuthenticationCallback {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/eltevan/android/inbox/callbacks/InboxAuthenticationCallback", typeof (InboxAuthenticationCallback));
