@@ -42,8 +42,8 @@ namespace Com.Eltevan.Android
 
             // GetType() lets a subclass use its own Java class; the handle must be set before
             // Finish runs the Java constructor.
-            var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-            SetHandle (__id.Handle, JniHandleOwnership.TransferLocalRef);
+            var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+            SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 
         }

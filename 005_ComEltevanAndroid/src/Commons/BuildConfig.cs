@@ -82,8 +82,8 @@ namespace Com.Eltevan.Android.Commons
             if (Handle != IntPtr.Zero)
                 return;
 
-            global::Java.Interop.JniObjectReference __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-            SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+            global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+            SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
         }
     }

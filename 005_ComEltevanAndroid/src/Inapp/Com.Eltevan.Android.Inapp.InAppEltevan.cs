@@ -51,10 +51,10 @@ namespace Com.Eltevan.Android.Inapp {
 
 			// Start/Finish split construction so the managed peer is registered before the Java
 			// constructor can call back into managed code.
-			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			// TransferLocalRef lets the wrapper take ownership of the local reference, so it must
 			// not be deleted again here.
-			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

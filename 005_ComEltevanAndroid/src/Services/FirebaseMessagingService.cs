@@ -80,8 +80,8 @@ namespace Com.Eltevan.Android.Services
 			// Passing GetType() lets a C# subclass get its own Java class instead of this one. The
 			// handle is adopted before FinishCreateInstance runs the Java constructor, so
 			// callbacks made during construction find this object.
-			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

@@ -79,8 +79,8 @@ namespace Com.Eltevan.Android.Services
 
 			// GetType() makes a C# subclass get its own Java class. The local reference is adopted
 			// before the Java constructor is finished.
-			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

@@ -73,8 +73,8 @@ namespace Com.Eltevan.Android.Services
 
 			// Passing GetType() gives a C# subclass its own Java class. SetHandle takes ownership
 			// before the Java constructor completes.
-			var __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-			SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 

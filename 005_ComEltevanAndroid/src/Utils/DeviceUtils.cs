@@ -49,10 +49,10 @@ namespace Com.Eltevan.Android.Utils
 			try {
 				// GetType() is used instead of the binding type, so a managed subclass gets an
 				// instance of its own Java type.
-				var __rm = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The peer takes ownership of the local reference returned by the constructor
 				// call, so it must not also be deleted here.
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -111,7 +111,7 @@ namespace Com.Eltevan.Android.Utils
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is passed on as a Java null rather than rejected here.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				bool __rm = _members.StaticMethods.InvokeBooleanMethod ("isTablet.(Landroid/content/Context;)Z", __args);
 				return __rm;
 			} finally {

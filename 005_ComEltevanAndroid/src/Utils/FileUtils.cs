@@ -42,10 +42,10 @@ namespace Com.Eltevan.Android.Utils
 				return;
 
 			try {
-				var __rm = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The peer takes over the constructor's local reference; it is not freed
 				// separately.
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -58,7 +58,7 @@ namespace Com.Eltevan.Android.Utils
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context reaches the Java method as a Java null.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				_members.StaticMethods.InvokeVoidMethod ("logRotation.(Landroid/content/Context;)V", __args);
 			} finally {
 				global::System.GC.KeepAlive (context);
@@ -75,7 +75,7 @@ namespace Com.Eltevan.Android.Utils
 			IntPtr native_anotherLog = global::Android.Runtime.JNIEnv.NewString (anotherLog);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				// myTid goes through unchanged into the signature's int slot.
 				__args [1] = new JniArgumentValue (myTid);
 				__args [2] = new JniArgumentValue (native_tipoLogTag);

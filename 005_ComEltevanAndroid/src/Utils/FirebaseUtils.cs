@@ -43,9 +43,9 @@ namespace Com.Eltevan.Android.Utils
 				return;
 
 			try {
-				var __rm = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// Ownership of the new local reference moves to this peer.
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
@@ -58,7 +58,7 @@ namespace Com.Eltevan.Android.Utils
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is passed as a Java null.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod ("getFirebaseSharedPreferencesToken.(Landroid/content/Context;)Ljava/lang/String;", __args);
 				// Turns the returned Java string into a managed string and frees the returned
 				// local reference.
@@ -76,8 +76,8 @@ namespace Com.Eltevan.Android.Utils
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// Order follows the JNI signature: the message first, then the context. Each null
 				// argument becomes a Java null.
-				__args [0] = new JniArgumentValue ((object) remoteMessage == null ? IntPtr.Zero : ((global::Java.Lang.Object) remoteMessage).Handle);
-				__args [1] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((remoteMessage == null) ? IntPtr.Zero : ((global::Java.Lang.Object) remoteMessage).Handle);
+				__args [1] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				bool __rm = _members.StaticMethods.InvokeBooleanMethod ("pushNotificationEltevan.(Lcom/google/firebase/messaging/RemoteMessage;Landroid/content/Context;)Z", __args);
 				return __rm;
 			} finally {
@@ -95,7 +95,7 @@ namespace Com.Eltevan.Android.Utils
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// The handle is read only for the length of the call and is not stored.
-				__args [0] = new JniArgumentValue ((object) context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				_members.StaticMethods.InvokeVoidMethod ("setPushToken.(Landroid/content/Context;)V", __args);
 			} finally {
 				// Keeps the context reachable until the Java method returns.

@@ -17,9 +17,9 @@ namespace Com.Eltevan.Android.Commons.Api {
 
 			try {
 				// Creating from GetType () lets subclasses get a matching Java instance.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// Ownership of the new local reference moves to this peer.
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

@@ -74,10 +74,10 @@ namespace Com.Eltevan.Android.Commons.Callbacks {
 			try {
 				// GetType () makes the Java instance match the actual managed subclass rather than
 				// BaseCallback itself.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The local reference is handed to the peer, which converts and owns it; it must
 				// not be deleted separately.
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

@@ -57,10 +57,10 @@ namespace Com.Eltevan.Android.Commons.Utils {
 				return;
 
 			try {
-				var __rm = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 				// TransferLocalRef hands the new local reference to this object, so it must not be
 				// deleted here as well.
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
@@ -79,7 +79,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 			IntPtr native_securedData = JNIEnv.NewString (securedData);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) parKeyPrivate) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) parKeyPrivate).Handle);
+				__args [0] = new JniArgumentValue ((parKeyPrivate == null) ? IntPtr.Zero : ((global::Java.Lang.Object) parKeyPrivate).Handle);
 				__args [1] = new JniArgumentValue (native_securedKey);
 				__args [2] = new JniArgumentValue (native_securedData);
 				// This is a nonvirtual call, so the Java implementation runs directly. That
@@ -104,7 +104,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 			IntPtr native_publicKeyServerString = JNIEnv.NewString (publicKeyServerString);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) parKey) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) parKey).Handle);
+				__args [0] = new JniArgumentValue ((parKey == null) ? IntPtr.Zero : ((global::Java.Lang.Object) parKey).Handle);
 				__args [1] = new JniArgumentValue (native_publicKeyServerString);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				// The returned Java ArrayList surfaces as an IList of strings. A Java null gives
@@ -122,7 +122,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 			const string __id = "getKeyPair.(Landroid/content/Context;)Ljava/security/KeyPair;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) context) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Java.Security.KeyPair> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -136,7 +136,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 			const string __id = "getPrivateKey.(Landroid/content/Context;)Ljava/security/PrivateKey;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) context) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Java.Security.IPrivateKey> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -150,7 +150,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 			const string __id = "getPublicKey.(Landroid/content/Context;)Ljava/security/PublicKey;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) context) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Java.Security.IPublicKey> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {

@@ -43,8 +43,8 @@ namespace Com.Eltevan.Android.Commons.Utils {
 				return;
 
 			try {
-				var __rm = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}
@@ -55,7 +55,7 @@ namespace Com.Eltevan.Android.Commons.Utils {
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (((global::Java.Lang.Object?) context) == null ? IntPtr.Zero : ((global::Java.Lang.Object?) context).Handle);
+				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
 				// This is a static call, so no instance is needed. A null context reaches Java as
 				// null, and the Java side alone decides the result.
 				var __rm = _members.StaticMethods.InvokeBooleanMethod ("isHarmonyEnabled.(Landroid/content/Context;)Z", __args);

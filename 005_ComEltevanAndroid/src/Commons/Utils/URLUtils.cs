@@ -41,8 +41,8 @@ namespace Com.Eltevan.Android.Commons.Utils {
 				return;
 
 			try {
-				var __rm = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
-				SetHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			} finally {
 			}

@@ -55,11 +55,11 @@ namespace Com.Eltevan.Android.Inapp.Api
             if (Handle != IntPtr.Zero)
                 return;
 
-            global::Java.Interop.JniObjectReference __o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+            global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
             // The local reference from StartCreateInstance is handed to the peer, which turns it
             // into its own handle. FinishCreateInstance must run after SetHandle because it needs
             // the bound handle.
-            SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+            SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
         }
 

@@ -15,9 +15,9 @@ namespace Java.Interop {
 		}
 
 		static Type Lookup (string[] mappings, string javaType) {
-			var type = global::Java.Interop.TypeManager.LookupTypeMapping (mappings, javaType);
+			var managedType = global::Java.Interop.TypeManager.LookupTypeMapping (mappings, javaType);
 			// Returns null when no mapping exists, instead of passing null to Type.GetType.
-			return type == null ? null : Type.GetType (type);
+			return managedType == null ? null : Type.GetType (managedType);
 		}
 	}
 

@@ -125,8 +125,8 @@ namespace Com.Eltevan.Android.Commons.Api.Responses {
 				__args [1] = new JniArgumentValue ((callback == null) ? IntPtr.Zero : callback.Handle);
 				// The argument signature must match the Java two-argument constructor or creation
 				// fails.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", GetType (), __args);
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", GetType (), __args);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", this, __args);
 			} finally {
 				// Keeps both peers alive until the Java constructor has stored or used their

@@ -49,8 +49,8 @@ namespace Com.Eltevan.Android.Inapp.Api.Request
             try {
                 JniArgumentValue* __args = stackalloc JniArgumentValue [1];
                 __args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
-                global::Java.Interop.JniObjectReference __o = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
-                SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+                global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;)V", GetType (), __args);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;)V", this, __args);
             } finally {
                 global::System.GC.KeepAlive (context);

@@ -54,8 +54,8 @@ namespace Com.Eltevan.Android.Inapp.Api.Responses
                 __args [1] = new JniArgumentValue ((callback == null) ? IntPtr.Zero : ((global::Java.Lang.Object) callback).Handle);
                 // The argument array is built before StartCreateInstance because both the
                 // allocation step and the constructor call need the same arguments.
-                global::Java.Interop.JniObjectReference __o = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", GetType (), __args);
-                SetHandle (__o.Handle, JniHandleOwnership.TransferLocalRef);
+                global::Java.Interop.JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", GetType (), __args);
+                SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("(Landroid/content/Context;Lcom/eltevan/android/commons/callbacks/BaseCallback;)V", this, __args);
             } finally {
                 // Keeps context and callback alive through both creation steps. Their handles are
